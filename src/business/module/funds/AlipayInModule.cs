@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using cn.fennonex.desktop.fenxiao.service.business.module;
+using cn.fennonex.desktop.fenxiao.service.model.user;
+using cn.fennonex.desktop.fenxiao.service.business.block;
+using cn.fennonex.desktop.fenxiao.service.utils;
+using cn.fennonex.desktop.fenxiao.service.protocol.request.funds;
+
+namespace cn.fennonex.desktop.fenxiao.service.business.module.funds
+{
+    /// <summary>
+    /// 用支付宝为平台储值模块
+    /// </summary>
+    /// <history>
+    /// 09-01-39 创建
+    /// </history>
+    [BusinessModule(Name="ALIPAYIN",
+                    UserLevel=UserLevel.LOGON,
+                    Description="用支付宝为平台储值",
+                    BlockType=typeof(FundsBlock))]
+    public class AlipayInModule:BusinessModule
+    {
+        /// <summary>
+        /// Runs the Alipay top-up. It checks the context, sends an AlipayInRequest built from the
+        /// current parameters and session, and reports either the error status or the response
+        /// fields. No exception leaves this method.
+        /// </summary>
+        protected override void Execute(object context)
+        {
+            try
+            {
+            #region Context参数检验
+            // BusinessModuleExecuteContext is a struct, so it arrives boxed. A null or any other
+            // type is rejected before a request is built.
+            if (context == null || !(context is BusinessModuleExecuteContext))
+            {
+
+                throw new InvalidOperationException("Invalid Context");
+            }
+            BusinessModuleExecuteContext moduleContext = (BusinessModuleExecuteContext)context;
+            try
+            {
+            #endregion
+                OnExecute(moduleContext);
+
+                Dictionary<String, Object> returnData = new Dictionary<String, Object>();
+                BusinessModuleExecuteResult Result = BusinessModuleExecuteResult.SUCCESS;
+
+                AlipayInRequest request = new AlipayInRequest();
+                request.AutoApply(moduleContext.CurrentParameters);
+                // These run after AutoApply, so the session user id and token replace anything
+                // AutoApply set on these properties.
+                request.UserId = moduleContext.CurrentContext.UserId;
+                request.Token = moduleContext.CurrentContext.Token;
+
+                var response = request.Execute(moduleContext.CurrentConfig);
+
+                if (response.StatusInformation.IsError)
+                {
+                    Result = BusinessModuleExecuteResult.ERROR_STATUS;
+                    // Error results carry only the description and the status code, under the keys
+                    // statusinfo and status.
+                    returnData.Add("statusinfo", response.StatusInformation.Description);
+                    returnData.Add("status",response.StatusInformation.StatusCode);
+                }
+                else
+                {
+                    // On success the response's field dictionary replaces the empty one.
+                    returnData = response.Fields;
+                }
+                OnExecuted(moduleContext, Result, returnData);
+            #region catch
+            }
+            catch (Exception ex)
+            {
+                // Only failures after the cast reach OnException. An invalid context is swallowed
+                // by the outer catch without any report.
+                OnException(ex, String.Format("Block {0} Module {1} occurred exception {2}",
+                                ModuleInfo.BlockType,
+                                ModuleInfo.Name,
+                                ex.Message),
+                            moduleContext);
+            }
+            #endregion
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using cn.fennonex.desktop.fenxiao.service.protocol.response.soft;
+using cn.fennonex.desktop.fenxiao.service.protocol.status;
+
+namespace cn.fennonex.desktop.fenxiao.service.protocol.request.soft
+{
+    [MireVoRequest("cn.fennonex.api.notice", "查看公告信息")]
+    public class NoticeRequest : MireVoRequest<NoticeResponse, SoftResponseStatusCode>
+    {
+        [MireVoRequestParameter("userid", typeof(string), 1, 7, "", "{0}", false, "", "", false, false, "")]
+        public string UserId { get; set; }
+
+        [MireVoRequestParameter("token", typeof(string), 32, 32, "", "{0}", false, "", "", false, false, "")]
+        public string Token { get; set; }
+    }
+}

@@ -1,0 +1,114 @@
+using System.Xml.Serialization;
+using cn.fennonex.desktop.fenxiao.service.protocol.response.soft;
+using cn.fennonex.desktop.fenxiao.service.protocol.status;
+
+namespace cn.fennonex.desktop.fenxiao.service.protocol.request.soft
+{
+    /// <summary>
+    /// 查询所有未使用的激活码操作的请求类
+    /// </summary>
+    [MireVoRequest("cn.fennonex.api.queryallcode", "查询所有未使用的激活码")]
+    public class QueryAllCodeRequest : MireVoRequest<QueryAllCodeResponse, SoftResponseStatusCode>
+    {
+
+        /// <summary>
+        /// 定义 userid 参数的XMl类
+        /// </summary>
+        private string userId;
+        /// <summary>
+        /// 定义 userid 属性
+        /// </summary>
+        [MireVoRequestParameter("userid", typeof(string), 1, 7, "", "{0}", false, "", "", false, false, "")]
+        public string UserId
+        {
+            // The parameter attribute bounds userid at 1 to 7 characters, so longer ids fall
+            // outside the declared length.
+            get { return userId; }
+            set { userId = value; }
+        }
+
+        /// <summary>
+        /// 定义 token 参数的XMl类
+        /// </summary>
+        private string token;
+        /// <summary>
+        /// 定义 token 属性
+        /// </summary>
+        [MireVoRequestParameter("token", typeof(string), 32, 32, "", "{0}", false, "", "", false, false, "")]
+        public string Token
+        {
+            // The token must be exactly 32 characters, since the minimum and maximum lengths are
+            // both 32.
+            get { return token; }
+            set { token = value; }
+        }
+    }
+
+    /// <summary>
+    /// 采购软件激活码操作的请求类
+    /// </summary>
+    [MireVoRequest("cn.fennonex.api.buycode", "采购软件激活码")]
+    public class BuyCodeRequest : MireVoRequest<BuyCodeResponse, SoftResponseStatusCode>
+    {
+
+        /// <summary>
+        /// 定义 userid 参数的XMl类
+        /// </summary>
+        private string userId;
+        /// <summary>
+        /// 定义 userid 属性
+        /// </summary>
+        [MireVoRequestParameter("userid", typeof(string), 1, 7, "", "{0}", false, "", "", false, false, "")]
+        public string UserId
+        {
+            get { return userId; }
+            set { userId = value; }
+        }
+
+        /// <summary>
+        /// 定义 token 参数的XMl类
+        /// </summary>
+        private string token;
+        /// <summary>
+        /// 定义 token 属性
+        /// </summary>
+        [MireVoRequestParameter("token", typeof(string), 32, 32, "", "{0}", false, "", "", false, false, "")]
+        public string Token
+        {
+            get { return token; }
+            set { token = value; }
+        }
+
+        /// <summary>
+        /// 定义 paypwd 参数的XMl类
+        /// </summary>
+        private string paypwd;
+        /// <summary>
+        /// 定义 paypwd 属性
+        /// </summary>
+        [MireVoRequestParameter("paypwd", typeof(string), 6, 16, "", "{0}", false, "", "", false, false, "", IsMD5 = true)]
+        public string Paypwd
+        {
+            // Set the plain payment password of 6 to 16 characters; IsMD5 marks it to be hashed as
+            // MD5 before it is sent, so the plain text is not sent as given.
+            get { return paypwd; }
+            set { paypwd = value; }
+        }
+
+        /// <summary>
+        /// 定义 codetype 参数的XMl类
+        /// </summary>
+        private int? codetype;
+        /// <summary>
+        /// 定义 codetype 属性
+        /// </summary>
+        [MireVoRequestParameter("codetype", typeof(int?), 1, 1, "", "{0}", false, "", "", false, false, "")]
+        public int? Codetype
+        {
+            // The code type is declared as a single digit, with length 1 to 1; it is nullable so
+            // it can be left unset.
+            get { return codetype; }
+            set { codetype = value; }
+        }
+    }
+}
