@@ -1,4 +1,3 @@
-using cn.fennonex.desktop.fenxiao.service.business.argument.module;
 using cn.fennonex.desktop.fenxiao.service.business.block;
 using cn.fennonex.desktop.fenxiao.service.business.module;
 using cn.fennonex.desktop.fenxiao.service.model;

@@ -1,4 +1,3 @@
-using cn.fennonex.desktop.fenxiao.service.model.task;
 using cn.fennonex.desktop.fenxiao.service.model.user;
 using System;
 namespace cn.fennonex.desktop.fenxiao.service.business.block

@@ -11,7 +11,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
     /// <history>
     /// 09-01-28 创建
     /// </history>
-    public struct BusinessModuleExecuteContext
+    public class BusinessModuleExecuteContext
     {
         #region 属性
         /// <summary>

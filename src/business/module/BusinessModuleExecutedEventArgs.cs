@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using cn.fennonex.desktop.fenxiao.service.model;
+using cn.fennonex.desktop.fenxiao.service.utils.config;
 using cn.fennonex.desktop.fenxiao.service.business.block;
 
 namespace cn.fennonex.desktop.fenxiao.service.business.module
@@ -50,5 +53,33 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
         /// 发生异常
         /// </summary>
         EXCEPTION_FAIL = 4
+    }
+}
+
+namespace cn.fennonex.desktop.fenxiao.service.business.module
+{
+    /// <summary>
+    /// 模块执行完成时传给事件处理者的参数，包括执行结果及返回结果
+    /// </summary>
+    public class BusinessModuleExecutedEventArgs : System.EventArgs
+    {
+        public IConfigUtils CurrentConfig { get; private set; }
+        public Context CurrentContext { get; private set; }
+        public BusinessEngine CurrentEngine { get; private set; }
+        public object CurrentExecutor { get; private set; }
+        public BusinessModuleExecuteResult Result { get; private set; }
+        public IDictionary<string, object> Parameters { get; private set; }
+        public IDictionary<string, object> Results { get; private set; }
+
+        public BusinessModuleExecutedEventArgs(IConfigUtils currentConfig, Context currentContext, BusinessEngine currentEngine, object currentExecutor, BusinessModuleExecuteResult result, IDictionary<string, object> parameters, IDictionary<string, object> results)
+        {
+            this.CurrentConfig = currentConfig;
+            this.CurrentContext = currentContext;
+            this.CurrentEngine = currentEngine;
+            this.CurrentExecutor = currentExecutor;
+            this.Result = result;
+            this.Parameters = parameters;
+            this.Results = results;
+        }
     }
 }

@@ -129,6 +129,36 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
         }
 
         /// <summary>
+        /// 最小长度（同 ParamMinLength）
+        /// </summary>
+        public int FieldMinLength
+        {
+            get { return ParamMinLength; }
+            set { ParamMinLength = value; }
+        }
+
+        /// <summary>
+        /// 最大长度（同 ParamMaxLength）
+        /// </summary>
+        public int FieldMaxLength
+        {
+            get { return ParamMaxLength; }
+            set { ParamMaxLength = value; }
+        }
+
+        public string DefaultValue { get; set; }
+
+        public bool ExtendMD5 { get; set; }
+
+        /// <summary>
+        /// 只给出键与类型，长度以 FieldMinLength / FieldMaxLength 设定
+        /// </summary>
+        public MireVoRequestParameterAttribute(string paramKey, Type paramType, int minLength = 0, int maxLength = 0)
+            : this(paramKey, paramType, minLength, maxLength, "")
+        {
+        }
+
+        /// <summary>
         /// Minimum length comes before maximum in the argument order. Swapping them at a call site
         /// compiles silently.
         /// </summary>

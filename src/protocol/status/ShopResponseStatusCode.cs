@@ -30,11 +30,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.status
         [MireVoResponseStatusCode(true, 6, "无此商品编号")]
         SHOP_NUM_NOt_EXIST = 6,
 
-        /// <summary>
-        /// The attribute number 5 here differs from the enum value 7, and 5 is also used for
-        /// SHOP_EXCEPTON.
-        /// </summary>
-        [MireVoResponseStatusCode(true, 5, "商品授权状态不正常")]
+        [MireVoResponseStatusCode(true, 7, "商品授权状态不正常")]
         SHOP_KEY_ERROR = 7,
 
         [MireVoResponseStatusCode(true, 8, "非本人商品无操作权限")]
@@ -76,11 +72,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.status
         [MireVoResponseStatusCode(true, 19, "还有交易，无法删除")]
         HAVE_ORDER = 19,
 
-        /// <summary>
-        /// The attribute number 19 here differs from the enum value 20, and 19 is also used for
-        /// HAVE_ORDER.
-        /// </summary>
-        [MireVoResponseStatusCode(true, 19, "库存为零")]
+        [MireVoResponseStatusCode(true, 20, "库存为零")]
         NUMBER_ZERO = 20
     }
 }

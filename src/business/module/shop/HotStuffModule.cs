@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 using cn.fennonex.desktop.fenxiao.service.model.user;
 using cn.fennonex.desktop.fenxiao.service.model.shop;
-using cn.fennonex.desktop.fenxiao.service.utility;
 using cn.fennonex.desktop.fenxiao.service.protocol.request.shop;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.shop;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;

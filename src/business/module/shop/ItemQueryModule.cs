@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using cn.fennonex.desktop.fenxiao.service.business;
-using cn.fennonex.desktop.fenxiao.service.utils.log;
-using cn.fennonex.desktop.fenxiao.service.protocol.request.general;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 using cn.fennonex.desktop.fenxiao.service.protocol.request.shop;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.shop;

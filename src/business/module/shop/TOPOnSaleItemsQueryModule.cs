@@ -8,8 +8,6 @@ using Top.Api.Response;
 
 using cn.fennonex.desktop.fenxiao.service.business;
 using cn.fennonex.desktop.fenxiao.service.utils;
-using cn.fennonex.desktop.fenxiao.service.utils.log;
-using cn.fennonex.desktop.fenxiao.service.protocol.request.general;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 using cn.fennonex.desktop.fenxiao.service.protocol.request.shop;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.shop;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using cn.fennonex.desktop.fenxiao.service.health;
-using cn.fennonex.desktop.fenxiao.service.logger;
 using cn.fennonex.desktop.fenxiao.service.business;
 using cn.fennonex.desktop.fenxiao.service.model;
 using cn.fennonex.desktop.fenxiao.service.business.block;

@@ -38,6 +38,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.funds
         /// </summary>
         [MireVoRequestParameter("bankcode", typeof(String), 3, 5)]
         public String Bankcode{ get; set; }
+        /// <summary>
+        /// 银行名称
+        /// </summary>
+        [MireVoRequestParameter("bankname", typeof(string), 1, 12, "", "{0}", false, "", "", false, false, "")]
+        public string Bankname { get; set; }
        #endregion
     }
 }

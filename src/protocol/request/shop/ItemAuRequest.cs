@@ -1,6 +1,5 @@
 using cn.fennonex.desktop.fenxiao.service.protocol.response.shop;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
-using cn.fennonex.desktop.fenxiao.service.protocol.request.order;
 
 namespace cn.fennonex.desktop.fenxiao.service.protocol.request.shop
 {

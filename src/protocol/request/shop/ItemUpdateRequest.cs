@@ -7,7 +7,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.shop
     /// <summary>
     /// 单个商品信息更新 
     /// </summary>
-    [MireVoRequest("cn.fennonex.api.itemupdate", description: "更新单个商品信息")]
+    [MireVoRequest("cn.fennonex.api.itemupdate", serviceDescription: "更新单个商品信息")]
     public class ItemUpdateRequest : MireVoRequest<ItemupdateResponse, ShopResponseStatusCode>
     {
         /// <summary>

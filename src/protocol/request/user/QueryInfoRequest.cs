@@ -3,7 +3,6 @@ using System;
 using cn.fennonex.desktop.fenxiao.service.protocol.response.user;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 using cn.fennonex.desktop.fenxiao.service.protocol.request;
-using cn.fennonex.desktop.fenxiao.service.utility.extension;
 
 namespace cn.fennonex.desktop.fenxiao.service.protocol.request.user
 {

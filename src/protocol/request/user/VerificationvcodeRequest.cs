@@ -12,6 +12,13 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.user
     [MireVoRequest("cn.fennonex.api.verificationvcode", "找回登录密码")]
     public class VerificationVCodeRequest : MireVoRequest<VerificationVCodeResponse, UserResponseStatusCode>
     {
+        /// <summary>
+        /// 验证码的用途，即 mtype 的取值 (1: 找回付款密码)
+        /// </summary>
+        public enum VerificationMobileUse
+        {
+            PAYPASSWORDFORGET = 1
+        }
 
         /// <summary>
         /// 用户名

@@ -1,9 +1,6 @@
-using cn.fennonex.desktop.fenxiao.service.model.attachment;
-using cn.fennonex.desktop.fenxiao.service.model.item;
 using cn.fennonex.desktop.fenxiao.service.model.shop;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 using cn.fennonex.desktop.fenxiao.service.utils;
-using cn.fennonex.service.utils;
 using System;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;

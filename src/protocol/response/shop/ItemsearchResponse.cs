@@ -16,7 +16,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.shop
     {
         private ObservableCollection<cn.fennonex.desktop.fenxiao.service.model.shop.ShopItem> shopList;
         [XmlArrayItem("shoplist", typeof(cn.fennonex.desktop.fenxiao.service.model.shop.ShopItem))]
-        [cn.fennonex.desktop.fenxiao.service.protocol.MireVoResponseListFieldAttribute("shoplists", false, false)]
+        [cn.fennonex.desktop.fenxiao.service.protocol.response.MireVoResponseListFieldAttribute("shoplists", false, false)]
         public ObservableCollection<cn.fennonex.desktop.fenxiao.service.model.shop.ShopItem> ShopList
         {
             get { return shopList; }
@@ -28,7 +28,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.shop
         /// The count arrives as text and is kept as a string, so a missing or malformed value does
         /// not fail deserialisation.
         /// </summary>
-        [cn.fennonex.desktop.fenxiao.service.protocol.MireVoResponseFieldAttribute("total_results", typeof(string), false, false, "", false, false, false, SkipOutput = true, AllowNull = true)]
+        [cn.fennonex.desktop.fenxiao.service.protocol.response.MireVoResponseFieldAttribute("total_results", typeof(string), false, false, "", false, false, false, SkipOutput = true, AllowNull = true)]
         public string TotalResultsString
         {
             get { return totalResultsString; }
@@ -39,7 +39,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.shop
         /// Typed view of the same "total_results" field. It is left out of XML so the string form
         /// is the only one serialised.
         /// </summary>
-        [cn.fennonex.desktop.fenxiao.service.protocol.MireVoResponseFieldAttribute("total_results", typeof(Int32), false, false, "", false, false, false)]
+        [cn.fennonex.desktop.fenxiao.service.protocol.response.MireVoResponseFieldAttribute("total_results", typeof(Int32), false, false, "", false, false, false)]
         [XmlIgnore]
         public Int32 TotalResults
         {

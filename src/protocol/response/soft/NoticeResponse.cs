@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 using cn.fennonex.desktop.fenxiao.service.protocol.status;
 using cn.fennonex.desktop.fenxiao.service.model.soft;
-using cn.fennonex.desktop.fenxiao.service.model.common;
 
 namespace cn.fennonex.desktop.fenxiao.service.protocol.response.soft
 {
@@ -20,6 +19,12 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.soft
         [MireVoResponseListField("noticelists", false, false)]
         [XmlArrayItem("noticelist", typeof(Notice))]
         public ObservableCollection<Notice> NoticesList { get; set; }
+
+        /// <summary>
+        /// 公告文本
+        /// </summary>
+        [MireVoResponseField("text", typeof(string), false, false, "", false, false, false)]
+        public string Text { get; set; }
 
         /// <summary>
         /// 获取返回封包的状态码信息

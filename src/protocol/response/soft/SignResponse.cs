@@ -4,16 +4,16 @@ using cn.fennonex.desktop.fenxiao.service.protocol.status;
 
 namespace cn.fennonex.desktop.fenxiao.service.protocol.response.soft
 {
-    [XmlRoot("info")]
+    /// <summary>
+    /// 签署软件分销协议的返回数据
+    /// </summary>
+    [XmlRoot("softinfo")]
     [Serializable]
-    public class NoticeResponse : MireVoResponse<SoftResponseStatusCode>
+    public class SignResponse : MireVoResponse<SoftResponseStatusCode>
     {
-        [MireVoResponseField("text", typeof(string), false, false, "", false, false, false)]
-        public string Text { get; set; }
-
         public override SoftResponseStatusCode GetStatusCode()
         {
-            return (SoftResponseStatusCode)Status;
+            return (SoftResponseStatusCode)this.Status;
         }
     }
 }

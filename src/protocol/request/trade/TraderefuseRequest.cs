@@ -1,0 +1,24 @@
+using cn.fennonex.desktop.fenxiao.service.protocol.response.trade;
+using cn.fennonex.desktop.fenxiao.service.protocol.status;
+
+namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
+{
+    /// <summary>
+    /// 单笔订单拒绝退款
+    /// </summary>
+    [MireVoRequest("cn.fennonex.api.traderefuse", "单笔订单拒绝退款")]
+    public class TraderefuseRequest : MireVoRequest<TraderefuseResponse, TradeResponseStatusCode>
+    {
+        [MireVoRequestParameter("userid", typeof(string), 1, 7, "", "{0}", false, "", "", false, false, "")]
+        public string UserId { get; set; }
+
+        [MireVoRequestParameter("token", typeof(string), 32, 32, "", "{0}", false, "", "", false, false, "")]
+        public string Token { get; set; }
+
+        [MireVoRequestParameter("orderid", typeof(string), 3, 10, "", "{0}", false, "", "", false, false, "")]
+        public string Orderid { get; set; }
+
+        [MireVoRequestParameter("paypass", typeof(string), 3, 10, "", "{0}", false, "", "", false, false, "", IsMD5 = true)]
+        public string Paypass { get; set; }
+    }
+}
