@@ -280,9 +280,11 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
         {
             try
             {
-                // Thread.Abort on an unstarted thread throws, which skips the pool cleanup below;
-                // the outer catch swallows it.
-                _ModuleThread.Abort();
+                // A module that refreshes the engine from its own thread (LOGOUT) is not aborted by
+                // itself. An aborted thread cannot start again, and its combined state (such as
+                // Unstarted|Aborted) matches no case of StartExecute, so a fresh thread replaces it.
+                if (_ModuleThread != Thread.CurrentThread) _ModuleThread.Abort();
+                _ModuleThread = new Thread(Execute);
                 foreach (var thread in _ModuleThreadPool)
                 {
                     try
