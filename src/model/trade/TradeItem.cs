@@ -158,25 +158,26 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade {
 
 		/// <summary>
 		/// Builds an item from a parsed key-value response; missing string keys become empty
-		/// strings, and a present value of another type becomes null through "as".
+		/// strings, numbers (such as TRADEGET's Int64 price) are converted, and missing dates
+		/// become DateTime.MinValue.
 		/// </summary>
 		public static TradeItem ConvertQueryResponse(IDictionary<string, object> responseFields) {
 			return new TradeItem {
-				Orderid = responseFields.GetValueOrDefault("orderid", string.Empty) as string,
+				Orderid = Convert.ToString(responseFields.GetValueOrDefault("orderid", string.Empty)),
 				Seller = responseFields.GetValueOrDefault("seller", string.Empty) as string,
 				Scontact = responseFields.GetValueOrDefault("scontact", string.Empty) as string,
 				Waresid = responseFields.GetValueOrDefault("wid", string.Empty) as string,
 				Num = (int)responseFields.GetValueOrDefault("num", 0),
-				Inprice = (double)responseFields.GetValueOrDefault("inprice", 0),
+				Inprice = Convert.ToDouble(responseFields.GetValueOrDefault("inprice", 0)),
 				PostWay = (int)responseFields.GetValueOrDefault("postway", 0),
-				Postfee = (double)responseFields.GetValueOrDefault("postfee", 0),
+				Postfee = Convert.ToDouble(responseFields.GetValueOrDefault("postfee", 0)),
 				Order_status = (int)responseFields.GetValueOrDefault("order_status", 0),
 				Rfstatus = (int)responseFields.GetValueOrDefault("rfstatus", 0),
 				Buyer = responseFields.GetValueOrDefault("buyer", string.Empty) as string,
 				Bcontact = responseFields.GetValueOrDefault("bcontact", string.Empty) as string,
-				AddTime = (DateTime)responseFields.GetValueOrDefault("addtime", 0),
-				DgTime = (DateTime)responseFields.GetValueOrDefault("dgtime", 0),
-				TradeTime = (DateTime)responseFields.GetValueOrDefault("tradtime", 0),
+				AddTime = (DateTime)responseFields.GetValueOrDefault("addtime", DateTime.MinValue),
+				DgTime = (DateTime)responseFields.GetValueOrDefault("dgtime", DateTime.MinValue),
+				TradeTime = (DateTime)responseFields.GetValueOrDefault("tradtime", DateTime.MinValue),
 				Company_code = responseFields.GetValueOrDefault("company_code", string.Empty) as string,
 				Out_sid = responseFields.GetValueOrDefault("out_sid", string.Empty) as string,
 				Consignee = responseFields.GetValueOrDefault("consignee", string.Empty) as string,
