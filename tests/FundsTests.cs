@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using cn.fennonex.desktop.fenxiao.service.model.fund;
 using Xunit;
 using static Tests.Harness;
@@ -60,6 +61,15 @@ namespace Tests
             range["startdate"] = (DateTime?)DateTime.Now.AddHours(-3);
             range["enddate"] = (DateTime?)DateTime.Now.AddHours(-2);
             Refused(Run("FUNDS", "FUNDLIST", range), 8);
+        }
+
+        [Fact]
+        public void AStaleTokenInFundsLogsTheSessionOut()
+        {
+            var a = NewSession();
+            LogOnElsewhere(a);
+            Refused(Run("FUNDS", "ALIPAYIN", P("amount", (double?)100, "paytype", 1)), 3);
+            Assert.True(SpinWait.SpinUntil(() => Engine.CurrentContext.Token == null, 5000));
         }
     }
 }

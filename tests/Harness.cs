@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Threading;
 using cn.fennonex.desktop.fenxiao.service.business;
 using cn.fennonex.desktop.fenxiao.service.business.module;
+using cn.fennonex.desktop.fenxiao.service.protocol.request.user;
 using cn.fennonex.desktop.fenxiao.service.utils.config;
 using Xunit;
 
@@ -117,6 +118,12 @@ namespace Tests
             Ok("USER", "LOGON", P("username", a.Name, "password", a.Password));
             a.Id = Engine.CurrentContext.UserId;
             return a;
+        }
+
+        /// <summary>The account logs on elsewhere, so the session's token goes stale.</summary>
+        public static void LogOnElsewhere(Account a)
+        {
+            new UserLogonRequest { UserName = a.Name, PassWord = a.Password, Version = "1.0.0" }.Execute(new Harness());
         }
 
         /// <summary>A new user, logged on.</summary>

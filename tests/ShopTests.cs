@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using cn.fennonex.desktop.fenxiao.service.model.shop;
 using Xunit;
 using static Tests.Harness;
@@ -126,6 +127,15 @@ namespace Tests
             Assert.Contains(stuff, i => i.WId == wid && i.Title == "热卖 真丝围巾");
             var brands = (ObservableCollection<BrandItem>)Ok("SHOP", "HOTBRAND", P("mtype", (int?)1)).Results["shoplists"];
             Assert.Contains(brands, b => b.UserName == a.Name && b.Company == "Acme Trading");
+        }
+
+        [Fact]
+        public void AStaleTokenInShopLogsTheSessionOut()
+        {
+            var a = NewSession();
+            LogOnElsewhere(a);
+            Refused(Run("SHOP", "HOTSTUFF", P("mtype", (int?)1)), 3);
+            Assert.True(SpinWait.SpinUntil(() => Engine.CurrentContext.Token == null, 5000));
         }
     }
 }

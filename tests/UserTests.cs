@@ -73,8 +73,7 @@ namespace Tests
         public void AStaleTokenLogsTheSessionOut()
         {
             var a = NewSession();
-            // The same user logs on elsewhere, so the session's token goes stale.
-            new UserLogonRequest { UserName = a.Name, PassWord = a.Password, Version = "1.0.0" }.Execute(new Harness());
+            LogOnElsewhere(a);
             Refused(Run("USER", "QUERYINFO", P()), 16);
             Assert.True(SpinWait.SpinUntil(() => Engine.CurrentContext.Token == null, 5000));
         }

@@ -66,6 +66,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.funds
                     #endregion
                     //模块执行完成时触发
                     OnExecuted(runContext, result, results);
+                    if (response.StatusInformation.TokenReset)
+                        runContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception ex)
                 {

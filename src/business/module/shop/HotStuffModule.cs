@@ -69,6 +69,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                         resultFields = response.Fields;
                     }
                     base.OnExecuted(realContext, executeResult, resultFields);
+                    if (response.StatusInformation.TokenReset)
+                        realContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception ex)
                 {

@@ -68,6 +68,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                         resultFields.Add("wid", realContext.CurrentParameters["wid"]);
                     }
                     base.OnExecuted(realContext, executeResult, resultFields);
+                    if (response.StatusInformation.TokenReset)
+                        realContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception ex)
                 {

@@ -65,6 +65,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     }
 
                     OnExecuted(executeContext, result, resultFields);
+                    if (response.StatusInformation.TokenReset)
+                        executeContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception e)
                 {

@@ -71,6 +71,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     }
 
                     OnExecuted(moduleContext, result, results);
+                    if (response.StatusInformation.TokenReset)
+                        moduleContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception e)
                 {
