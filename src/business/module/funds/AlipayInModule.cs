@@ -30,8 +30,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.funds
             try
             {
             #region Context参数检验
-            // BusinessModuleExecuteContext is a struct, so it arrives boxed. A null or any other
-            // type is rejected before a request is built.
+            // A null or any type other than BusinessModuleExecuteContext is rejected before a
+            // request is built.
             if (context == null || !(context is BusinessModuleExecuteContext))
             {
 

@@ -30,7 +30,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
             try
             {
             #region Context参数检验
-            // The context is a boxed struct. A null or any other type is rejected before a request
+            // A null or any type other than BusinessModuleExecuteContext is rejected before a request
             // is built.
             if (context == null || !(context is BusinessModuleExecuteContext))
             {

@@ -41,8 +41,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.user
                 OnExecute(moduleContext);
                 Dictionary<String, Object> returnData = new Dictionary<String, Object>();
                 BusinessModuleExecuteResult Result = BusinessModuleExecuteResult.SUCCESS;
-                // These writes compile only because Context is a reference type. They clear the
-                // shared session, not the local struct copy.
+                // Context is a reference type, so these writes clear the shared session.
                 moduleContext.CurrentContext.User = null;
                 moduleContext.CurrentContext.Token = null;
                 moduleContext.CurrentContext.UserId = null;
