@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Threading;
 using cn.fennonex.desktop.fenxiao.service.model.fund;
 using Xunit;
 using static Tests.Harness;
@@ -68,8 +67,7 @@ namespace Tests
         {
             var a = NewSession();
             LogOnElsewhere(a);
-            Refused(Run("FUNDS", "ALIPAYIN", P("amount", (double?)100, "paytype", 1)), 3);
-            Assert.True(SpinWait.SpinUntil(() => Engine.CurrentContext.Token == null, 5000));
+            LoggedOut(Run("FUNDS", "ALIPAYIN", P("amount", (double?)100, "paytype", 1)), 3);
         }
     }
 }

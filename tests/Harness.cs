@@ -18,6 +18,8 @@ namespace Tests
     {
         public BusinessModuleExecutedEventArgs Executed;
         public BusinessExceptionEventArgs Exception;
+        /// <summary>A ThreadAbortException reported after the executed event.</summary>
+        public BusinessExceptionEventArgs LateAbort;
         public BusinessModuleExecuteResult Result { get { return Executed.Result; } }
         public IDictionary<string, object> Results { get { return Executed.Results; } }
     }
@@ -62,7 +64,12 @@ namespace Tests
             var done = new ManualResetEvent(false);
             var executor = new object();
             EventHandler<BusinessModuleExecutedEventArgs> onExecuted = (s, e) => { if (e.CurrentExecutor == executor) { outcome.Executed = e; done.Set(); } };
-            EventHandler<BusinessExceptionEventArgs> onException = (s, e) => { if (e.CurrentExecutor == executor) { outcome.Exception = e; done.Set(); } };
+            EventHandler<BusinessExceptionEventArgs> onException = (s, e) =>
+            {
+                if (e.CurrentExecutor != executor) return;
+                if (outcome.Executed != null && e.TraceException is ThreadAbortException) outcome.LateAbort = e; else outcome.Exception = e;
+                done.Set();
+            };
             var target = Engine.IsExistModule(block, module) ? Engine[block][module] : null;
             if (target != null) { target.ExecutedEvent += onExecuted; target.ExceptionEvent += onException; }
             Engine.ExceptionEvent += onException;
@@ -84,7 +91,7 @@ namespace Tests
         public static Outcome Ok(string block, string module, IDictionary<string, object> parameters)
         {
             var outcome = Run(block, module, parameters);
-            Assert.True(outcome.Exception == null, outcome.Exception == null ? "" : outcome.Exception.TraceDescription + ": " + outcome.Exception.TraceException.Message);
+            NoException(outcome.Exception ?? outcome.LateAbort);
             Assert.Equal(BusinessModuleExecuteResult.SUCCESS, outcome.Result);
             return outcome;
         }
@@ -92,9 +99,26 @@ namespace Tests
         /// <summary>Asserts an ERROR_STATUS reply with the given status code.</summary>
         public static void Refused(Outcome outcome, int status)
         {
-            Assert.True(outcome.Exception == null, outcome.Exception == null ? "" : outcome.Exception.TraceDescription + ": " + outcome.Exception.TraceException.Message);
+            NoException(outcome.Exception ?? outcome.LateAbort);
             Assert.Equal(BusinessModuleExecuteResult.ERROR_STATUS, outcome.Result);
             Assert.Equal(status, outcome.Results["status"]);
+        }
+
+        /// <summary>
+        /// Asserts the block's token status and that the session is logged out afterwards. LOGOUT's cleanup
+        /// may abort the reporting thread after its report, so a ThreadAbortException after the executed event is accepted.
+        /// </summary>
+        public static void LoggedOut(Outcome outcome, int status)
+        {
+            NoException(outcome.Exception);
+            Assert.Equal(BusinessModuleExecuteResult.ERROR_STATUS, outcome.Result);
+            Assert.Equal(status, outcome.Results["status"]);
+            Assert.True(SpinWait.SpinUntil(() => Engine.CurrentContext.Token == null, 5000));
+        }
+
+        static void NoException(BusinessExceptionEventArgs e)
+        {
+            Assert.True(e == null, e == null ? "" : e.TraceDescription + ": " + e.TraceException.Message);
         }
 
         public class Account

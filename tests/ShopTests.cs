@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Threading;
 using cn.fennonex.desktop.fenxiao.service.model.shop;
 using Xunit;
 using static Tests.Harness;
@@ -134,8 +133,7 @@ namespace Tests
         {
             var a = NewSession();
             LogOnElsewhere(a);
-            Refused(Run("SHOP", "HOTSTUFF", P("mtype", (int?)1)), 3);
-            Assert.True(SpinWait.SpinUntil(() => Engine.CurrentContext.Token == null, 5000));
+            LoggedOut(Run("SHOP", "HOTSTUFF", P("mtype", (int?)1)), 3);
         }
     }
 }

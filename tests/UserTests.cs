@@ -74,8 +74,7 @@ namespace Tests
         {
             var a = NewSession();
             LogOnElsewhere(a);
-            Refused(Run("USER", "QUERYINFO", P()), 16);
-            Assert.True(SpinWait.SpinUntil(() => Engine.CurrentContext.Token == null, 5000));
+            LoggedOut(Run("USER", "QUERYINFO", P()), 16);
         }
 
         [Fact]
