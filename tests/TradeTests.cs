@@ -156,5 +156,16 @@ namespace Tests
             var outcome = Run("TRADE", "TRADESEND", P("orderid", "10000", "out_sid", "SF1", "company_code", "SF"));
             Assert.Contains("required higher User Level", outcome.Exception.TraceDescription);
         }
+
+        [Fact]
+        public void AStaleTokenInSoftOrTradeLogsTheSessionOut()
+        {
+            var a = NewSession();
+            LogOnElsewhere(a);
+            LoggedOut(Run("SOFT", "QUERYALLCODE", P()), 3);
+            LogOn(a);
+            LogOnElsewhere(a);
+            LoggedOut(Run("TRADE", "TRADESEARCH", P("status", (int?)0, "starttime", DateTime.Now.AddDays(-1), "endtime", DateTime.Now.AddDays(1), "page_no", (int?)1)), 3);
+        }
     }
 }

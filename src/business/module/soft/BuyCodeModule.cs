@@ -46,6 +46,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
                     else
                         results = resp.Fields;
                     OnExecuted(cntx, result, results);
+                    if (resp.StatusInformation.TokenReset)
+                        cntx.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception mex)
                 {

@@ -56,6 +56,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
                         resultFiels = response.Fields;
                     }
                     OnExecuted(typedContext, resultStatus, resultFiels);
+                    if (response.StatusInformation.TokenReset)
+                        typedContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception ex)
                 {

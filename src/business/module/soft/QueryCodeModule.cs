@@ -46,6 +46,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
                     }
 
                     OnExecuted(moduleContext, result, extargs);
+                    if (response.StatusInformation.TokenReset)
+                        moduleContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception e)
                 {

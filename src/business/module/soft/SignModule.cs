@@ -69,6 +69,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
                     returnData = response.Fields;
                 }
                 OnExecuted(moduleContext, Result, returnData);
+                if (response.StatusInformation.TokenReset)
+                    moduleContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
             #region catch
             }
             catch (Exception ex)

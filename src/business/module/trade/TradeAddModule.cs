@@ -69,6 +69,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
                     }
 
                     this.OnExecuted(runContext, result, fields);
+                    if (response.StatusInformation.TokenReset)
+                        runContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception ex)
                 {

@@ -64,6 +64,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
                         resultFields = response.Fields;
                     }
                     base.OnExecuted(realContext, executeResult, resultFields);
+                    if (response.StatusInformation.TokenReset)
+                        realContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception ex)
                 {

@@ -69,6 +69,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
                     }
                     //触发执行完成时事件
                     OnExecuted(moduleContext, result, results);
+                    if (response.StatusInformation.TokenReset)
+                        moduleContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception e)
                 {

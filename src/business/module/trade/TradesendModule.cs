@@ -45,6 +45,8 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade {
                         resultFields = response.Fields;
                     }
                     this.OnExecuted(executeContext, moduleResult, resultFields);
+                    if (response.StatusInformation.TokenReset)
+                        executeContext.CurrentEngine.Execute("USER", "LOGOUT", BusinessEngine.EmptyParameters, null);
                 }
                 catch (Exception ex) {
                     this.OnException(ex, string.Format("Block {0} Module {1} occurred exception {2}", this.ModuleInfo.BlockType, this.ModuleInfo.Name, ex.Message), executeContext);
