@@ -114,6 +114,9 @@ namespace Tests
             Assert.Equal(BusinessModuleExecuteResult.ERROR_STATUS, outcome.Result);
             Assert.Equal(status, outcome.Results["status"]);
             Assert.True(SpinWait.SpinUntil(() => Engine.CurrentContext.Token == null, 5000));
+            // LOGOUT refreshes the engine after clearing the token; let it finish before the next run.
+            var logout = Engine["USER"]["LOGOUT"];
+            Assert.True(SpinWait.SpinUntil(() => (logout.State & (ThreadState.Stopped | ThreadState.Unstarted)) != 0, 5000));
         }
 
         static void NoException(BusinessExceptionEventArgs e)
