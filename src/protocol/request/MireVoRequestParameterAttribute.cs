@@ -151,7 +151,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
         public bool ExtendMD5 { get; set; }
 
         /// <summary>
-        /// 只给出键与类型，长度以 FieldMinLength / FieldMaxLength 设定
+        /// 只给出键与类型，长度以命名参数 minLength / maxLength 或 FieldMinLength / FieldMaxLength 设定
         /// </summary>
         public MireVoRequestParameterAttribute(string paramKey, Type paramType, int minLength = 0, int maxLength = 0)
             : this(paramKey, paramType, minLength, maxLength, "")
