@@ -86,8 +86,7 @@ namespace Tests
             var buyer = Market(out seller, out wid);
             Ok("TRADE", "TRADEADD", Order(wid, buyer.PayPwd, 1, "TB20260099"));
             var orderid = Search(0).Single().Orderid;
-            var context = Engine.CurrentContext;
-            var reply = Ok("TRADE", "TRADEGET", P("userid", context.UserId, "token", context.Token, "orderid", orderid, "tid", "TB20260099")).Results;
+            var reply = Ok("TRADE", "TRADEGET", P("orderid", orderid, "tid", "TB20260099")).Results;
             var item = TradeItem.ConvertQueryResponse(reply);
             Assert.Equal(orderid, item.Orderid);
             Assert.Equal(seller.Name, item.Seller);
@@ -95,6 +94,7 @@ namespace Tests
             Assert.Equal(100d, item.Inprice);
             Assert.Equal("TB20260099", item.Tid);
             Assert.True(item.AddTime > DateTime.Now.AddHours(-1));
+            Assert.Equal("T恤", TradeItem.ConvertQueryResponse(new Dictionary<string, object> { { "title", "T恤" } }).Title);
         }
 
         static string Refund(Account buyer, string wid)
@@ -127,8 +127,7 @@ namespace Tests
             var buyer = Market(out seller, out wid);
             var orderid = Refund(buyer, wid);
             LogOn(seller);
-            var context = Engine.CurrentContext;
-            Ok("TRADE", "TRADEAGREE", P("userid", context.UserId, "token", context.Token, "orderid", orderid, "paypass", seller.PayPwd));
+            Ok("TRADE", "TRADEAGREE", P("orderid", orderid, "paypass", seller.PayPwd));
             Assert.Equal(4, Search(0).Single().Order_status);
             LogOn(buyer);
             Assert.Equal(1000d, Balance());

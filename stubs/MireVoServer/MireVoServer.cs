@@ -12,7 +12,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security;
-using System.Security.Cryptography;
 using System.Text;
 using System.Web;
 using System.Xml;
@@ -195,15 +194,6 @@ namespace MireVoServer
             else s = Convert.ToString(value, CultureInfo.InvariantCulture) ?? "";
             if (encode) s = HttpUtility.UrlEncode(s);
             x.Append('<').Append(name).Append('>').Append(SecurityElement.Escape(s)).Append("</").Append(name).Append('>');
-        }
-
-        public static string ShortMD5(string value)
-        {
-            using (var md5 = MD5.Create())
-            {
-                var hash = md5.ComputeHash(Encoding.UTF8.GetBytes(value));
-                return BitConverter.ToString(hash).Replace("-", "").Substring(8, 16);
-            }
         }
 
         static string Get(Dictionary<string, string> p, string key)
@@ -672,8 +662,7 @@ namespace MireVoServer
                     {
                         var u = Auth(p, 2, 3);
                         var o = PartyOrder(p, u, true);
-                        var paypass = service == "tradagree" ? ShortMD5(Get(p, "paypass") ?? "") : Get(p, "paypass");
-                        if (u.PayPwd != paypass) throw new Reply(4);
+                        if (u.PayPwd != Get(p, "paypass")) throw new Reply(4);
                         if (o.RefundStatus != 1) throw new Reply(7);
                         if (service == "traderefuse") { o.RefundStatus = 2; return true; }
                         o.RefundStatus = 3;

@@ -164,6 +164,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.trade {
 		public static TradeItem ConvertQueryResponse(IDictionary<string, object> responseFields) {
 			return new TradeItem {
 				Orderid = Convert.ToString(responseFields.GetValueOrDefault("orderid", string.Empty)),
+				Title = responseFields.GetValueOrDefault("title", string.Empty) as string,
 				Seller = responseFields.GetValueOrDefault("seller", string.Empty) as string,
 				Scontact = responseFields.GetValueOrDefault("scontact", string.Empty) as string,
 				Waresid = responseFields.GetValueOrDefault("wid", string.Empty) as string,

@@ -48,9 +48,11 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
                     BusinessModuleExecuteResult executeResult = BusinessModuleExecuteResult.SUCCESS;
 
                     TradeagreeRequest request = new TradeagreeRequest();
-                    // No session Token or UserId is injected here, so the request carries only
-                    // what AutoApply takes from the current parameters.
+                    // The session's UserId and Token are set after AutoApply, so they replace any
+                    // same-named values the caller passed.
                     request.AutoApply(realContext.CurrentParameters);
+                    request.UserId = realContext.CurrentContext.UserId;
+                    request.Token = realContext.CurrentContext.Token;
                     TradeagreeResponse response = request.Execute(realContext.CurrentConfig);
                     // On error this module passes an empty field set, with no status description
                     // or code.

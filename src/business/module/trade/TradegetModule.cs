@@ -28,9 +28,11 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.trade
                     var results = new Dictionary<string, object>();
                     var result = BusinessModuleExecuteResult.SUCCESS;
                     var req = new TradegetRequest();
-                    // AutoApply copies the caller's parameters onto the request; unlike the other
-                    // logged-on modules, UserId and Token are not set from the current context.
+                    // AutoApply copies the caller's parameters onto the request; UserId and Token
+                    // then come from the current context, as in the other logged-on modules.
                     req.AutoApply(cntx.CurrentParameters);
+                    req.UserId = cntx.CurrentContext.UserId;
+                    req.Token = cntx.CurrentContext.Token;
                     var resp = req.Execute(cntx.CurrentConfig);
                     // On error the results stay empty, so callers see ERROR_STATUS with no
                     // "status" or "statusinfo" entries.

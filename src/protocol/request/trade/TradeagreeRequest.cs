@@ -15,7 +15,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.trade
         [MireVoRequestParameter("orderid", typeof(string), 3, 10, "", "{0}", false, "", "", false, false, "")]
         public string Orderid { get; set; }
 
-        [MireVoRequestParameter("paypass", typeof(string), 3, 10, "", "{0}", false, "", "", false, false, "")]
+        [MireVoRequestParameter("paypass", typeof(string), 3, 10, "", "{0}", false, "", "", false, false, "", IsMD5 = true)]
         public string Paypass { get; set; }
     }
 }
