@@ -123,9 +123,9 @@ namespace Tests
             Refused(Run("USER", "SENDVCODE", P("username", a.Name, "mtype", (int?)0, "recipient", "someone@example.com")), 14);
             Ok("USER", "SENDVCODE", P("username", a.Name, "mtype", (int?)0, "recipient", a.Email));
             var code = Server.Outbox.Last(m => m.Key == a.Email).Value;
-            Refused(Run("USER", "VERIFICATIONVCODE", P("mtype", 0, "username", a.Name, "newpass", "forgotten1", "vcode", code == "000000" ? "111111" : "000000")), 15);
-            Ok("USER", "VERIFICATIONVCODE", P("mtype", 0, "username", a.Name, "newpass", "forgotten1", "vcode", code));
-            LogOn(new Account { Name = a.Name, Password = "forgotten1" });
+            Refused(Run("USER", "VERIFICATIONVCODE", P("mtype", 0, "username", a.Name, "newpass", "forgot1", "vcode", code == "000000" ? "111111" : "000000")), 15);
+            Ok("USER", "VERIFICATIONVCODE", P("mtype", 0, "username", a.Name, "newpass", "forgot1", "vcode", code));
+            LogOn(new Account { Name = a.Name, Password = "forgot1" });
         }
 
         [Fact]
@@ -134,9 +134,9 @@ namespace Tests
             var a = NewSession();
             Ok("USER", "SENDVCODE", P("username", a.Name, "mtype", (int?)1, "recipient", a.Mobile));
             var code = Server.Outbox.Last(m => m.Key == a.Mobile).Value;
-            Ok("USER", "VERIFICATIONVCODE", P("username", a.Name, "newpass", "newpaypass1", "vcode", code));
+            Ok("USER", "VERIFICATIONVCODE", P("username", a.Name, "newpass", "newpay1", "vcode", code));
             Refused(Run("USER", "BINDTBPP", P("paypwd", a.PayPwd, "type", (int?)2, "name", "ppshop01")), 23);
-            Ok("USER", "BINDTBPP", P("paypwd", "newpaypass1", "type", (int?)2, "name", "ppshop01"));
+            Ok("USER", "BINDTBPP", P("paypwd", "newpay1", "type", (int?)2, "name", "ppshop01"));
         }
 
         [Fact]
@@ -160,6 +160,18 @@ namespace Tests
             var outcome = Run("USER", "FXLWVWLUP", P());
             Assert.Null(outcome.Executed);
             Assert.Contains("required higher User Level", outcome.Exception.TraceDescription);
+        }
+
+        class Unmarked : BusinessModule { protected override void Execute(object context) { } }
+
+        [Fact]
+        public void AModuleWithoutItsAttributeReportsTheFailure()
+        {
+            BusinessExceptionEventArgs reported = null;
+            var module = new Unmarked();
+            module.ExceptionEvent += (sender, e) => reported = e;
+            module.StartExecute(Engine, null, null, P(), null, "USER", "UNMARKED");
+            Assert.IsType<System.NullReferenceException>(reported.TraceException);
         }
 
         public class Handler : IBusinessEventHandler

@@ -189,7 +189,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module
             {
                 // Any failure while starting, including a null ModuleInfo when the attribute is
                 // missing, is reported rather than thrown to the caller.
-                OnException(ex, string.Format("Module {0} {1} -- Execute occured exception", ModuleInfo.Name, ModuleInfo.Description), executor);
+                OnException(ex, string.Format("Module {0} {1} -- Execute occured exception", ModuleInfo?.Name, ModuleInfo?.Description), executor);
             }
         }
 

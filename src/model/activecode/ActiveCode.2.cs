@@ -26,14 +26,10 @@ namespace cn.fennonex.desktop.fenxiao.service.model.activecode
         [ActiveCodeType(0, "类型未知")]
         UNKNOWN = 0,
 
-        /// <summary>
-        /// The attribute number is 0 on all three members, so it does not match the enum value as
-        /// it does in the other enums.
-        /// </summary>
-        [ActiveCodeType(0, "分销商激活码")]
+        [ActiveCodeType(1, "分销商激活码")]
         SALE = 1,
 
-        [ActiveCodeType(0, "供应商激活码")]
+        [ActiveCodeType(2, "供应商激活码")]
         SUPPLIY = 2
     }
 

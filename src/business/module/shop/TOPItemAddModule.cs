@@ -45,10 +45,10 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     req.Props = executeContext.CurrentParameters.GetValueOrDefault("impprops", string.Empty) as string;
                     req.Title = executeContext.CurrentParameters.GetValueOrDefault("title", string.Empty) as string;
                     req.Desc = executeContext.CurrentParameters.GetValueOrDefault("desc", string.Empty) as string;
-                    // "outprice" must be boxed as a double, or the cast throws. The default 1 is
-                    // an int, so a missing price also throws. "F" gives two decimals in the
-                    // current culture, so 12.5 becomes "12.50".
-                    req.Price = ((double)executeContext.CurrentParameters.GetValueOrDefault("outprice", 1)).ToString("F");
+                    // "outprice" must be boxed as a double, or the cast throws; a missing price
+                    // takes the default 1.0. "F" gives two decimals in the current culture, so
+                    // 12.5 becomes "12.50".
+                    req.Price = ((double)executeContext.CurrentParameters.GetValueOrDefault("outprice", 1d)).ToString("F");
                     req.LocationCity = executeContext.CurrentParameters.GetValueOrDefault("city", string.Empty) as string;
                     req.LocationState = executeContext.CurrentParameters.GetValueOrDefault("province", string.Empty) as string;
                     // "num" must be a boxed int. When it is missing the default 0 is used and the

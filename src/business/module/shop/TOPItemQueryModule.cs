@@ -49,7 +49,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     xitem.Fields = "num_iid,cid,title,price,num,type,desc,props_name,created,stuff_status,location,props,pic_url,ems_fee,express_fee,post_fee,sku";
                     // A missing tb_item_iid becomes 0; a value that is not a boxed long throws
                     // InvalidCastException and is reported through OnException.
-                    xitem.NumIid = (long)runContext.CurrentParameters.GetValueOrDefault("tb_item_iid", (object)0);
+                    xitem.NumIid = (long)runContext.CurrentParameters.GetValueOrDefault("tb_item_iid", (object)0L);
                     // A missing or non-string tb_session is passed as an empty string or null.
                     var response = ctx.Execute(xitem, runContext.CurrentParameters.GetValueOrDefault("tb_session", (object)string.Empty) as string);
                     if (response.IsError)

@@ -22,7 +22,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.user
         /// <summary>
         /// 密码
         /// </summary>
-        [MireVoRequestParameter("newpass", typeof(String),  9, 40, IsMD5 = true)]
+        [MireVoRequestParameter("newpass", typeof(String),  6, 16, IsMD5 = true)]
         public String Newpass { get; set; }
         /// <summary>
         /// 6位认证码

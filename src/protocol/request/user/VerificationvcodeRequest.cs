@@ -30,7 +30,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.user
         /// <summary>
         /// 新登录密码
         /// </summary>
-        [MireVoRequestParameter("newpass", typeof(string), FieldMinLength = 9, FieldMaxLength = 40, DefaultValue = "", ParamFormat = "{0}", ExtendMD5 = false, IsMD5 = true)]
+        [MireVoRequestParameter("newpass", typeof(string), FieldMinLength = 6, FieldMaxLength = 16, DefaultValue = "", ParamFormat = "{0}", ExtendMD5 = false, IsMD5 = true)]
         public string Newpass { get; set; }
 
         /// <summary>
