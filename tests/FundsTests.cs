@@ -24,11 +24,10 @@ namespace Tests
         }
 
         [Fact]
-        public void NetdirectTakesTheSessionFromTheCaller()
+        public void NetdirectAnswersAPayAddressAndCreditsNothing()
         {
             NewSession();
-            var context = Engine.CurrentContext;
-            var reply = Ok("FUNDS", "NETDIRECT", P("userid", context.UserId, "token", context.Token, "amount", "100", "bankcode", "ICBC", "bankname", "工商银行")).Results;
+            var reply = Ok("FUNDS", "NETDIRECT", P("amount", "100", "bankcode", "ICBC", "bankname", "工商银行")).Results;
             Assert.StartsWith(Server.BaseUrl, (string)reply["returl"]);
             Assert.Equal(0d, Balance());
         }

@@ -50,10 +50,11 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.funds
                     BusinessModuleExecuteResult result = BusinessModuleExecuteResult.SUCCESS;
                     //实例一个请求对象，填充请求参数
                     NetdirectRequest request = new NetdirectRequest();
-                    // Only caller parameters are applied; unlike the other modules, no session
-                    // UserId or Token is set here, so the request gets whatever CurrentParameters
-                    // holds.
+                    // The session's UserId and Token are set after AutoApply, so they replace any
+                    // same-named values the caller passed.
                     request.AutoApply(moduleContext.CurrentParameters);
+                    request.UserId = moduleContext.CurrentContext.UserId;
+                    request.Token = moduleContext.CurrentContext.Token;
                     //定义请求返回实例并执行得到请求返回数据
                     NetdirectResponse response = request.Execute(moduleContext.CurrentConfig);
 
