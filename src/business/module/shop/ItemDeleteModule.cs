@@ -47,13 +47,13 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     Dictionary<String, Object> resultFields = new Dictionary<string, object>();
                     BusinessModuleExecuteResult executeResult = BusinessModuleExecuteResult.SUCCESS;
 
-                    ItemDeleteResquest request = new ItemDeleteResquest();
+                    ItemDeleteRequest request = new ItemDeleteRequest();
                     request.AutoApply(realContext.CurrentParameters);
                     // Session credentials are set after AutoApply, so they override the
                     // parameters.
                     request.UserId = realContext.CurrentContext.UserId;
                     request.Token = realContext.CurrentContext.Token;
-                    ItemdeleteResponse response = request.Execute(realContext.CurrentConfig);
+                    ItemDeleteResponse response = request.Execute(realContext.CurrentConfig);
                     if (response.StatusInformation.IsError)
                     {
                         executeResult = BusinessModuleExecuteResult.ERROR_STATUS;

@@ -18,7 +18,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.soft
                     UserLevel=UserLevel.LOGON,
                     Description="签署软件分销协议",
                     BlockType=typeof(SoftBlock))]
-    public class Signmodule:BusinessModule
+    public class SignModule:BusinessModule
     {
         /// <summary>
         /// Signs the distribution agreement. It checks the context, sends a SignRequest built from

@@ -12,7 +12,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.response.shop
     /// </history>
     [Serializable]
     [XmlRoot("shopinfo")]
-    public class ItemdeleteResponse : MireVoResponse<ShopResponseStatusCode>
+    public class ItemDeleteResponse : MireVoResponse<ShopResponseStatusCode>
     {
 
         #region 方法

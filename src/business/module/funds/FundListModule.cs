@@ -11,7 +11,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.funds
     /// Fund statement query. Single instance only, and a logged-on user is required.
     /// </summary>
     [BusinessModuleAttribute(Name = "FUNDLIST", UserLevel = UserLevel.LOGON, Description = "资金明细对账查询", BlockType = typeof(FundsBlock))]
-    public class FundListMoudule : BusinessModule
+    public class FundListModule : BusinessModule
     {
         protected override void Execute(object context)
         {

@@ -6,7 +6,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request.shop
     /// 删除淘宝网生成的宝贝.
     /// </summary>
     [MireVoRequestAttribute("cn.fennonex.api.itemdelete", "删除单个商品")]
-    public class ItemDeleteResquest : MireVoRequest<ItemdeleteResponse, ShopResponseStatusCode>
+    public class ItemDeleteRequest : MireVoRequest<ItemDeleteResponse, ShopResponseStatusCode>
     {
         /// <summary>
         /// 店铺掌柜的ID,唯一标识符.
