@@ -120,11 +120,11 @@ namespace cn.fennonex.desktop.fenxiao.service.business
                                     Dictionary<string, protocol.request.MireVoRequestParameterAttribute> fields = new Dictionary<string, protocol.request.MireVoRequestParameterAttribute>();
                                     foreach (PropertyInfo propertyInfo in type.GetProperties())
                                     {
-                                        foreach (Attribute attribute2 in Attribute.GetCustomAttributes(propertyInfo))
+                                        foreach (Attribute propertyAttribute in Attribute.GetCustomAttributes(propertyInfo))
                                         {
-                                            if (attribute2 is protocol.request.MireVoRequestParameterAttribute)
+                                            if (propertyAttribute is protocol.request.MireVoRequestParameterAttribute)
                                             {
-                                                protocol.request.MireVoRequestParameterAttribute mireVoRequestParameterAttribute = attribute2 as protocol.request.MireVoRequestParameterAttribute;
+                                                protocol.request.MireVoRequestParameterAttribute mireVoRequestParameterAttribute = propertyAttribute as protocol.request.MireVoRequestParameterAttribute;
                                                 // Parameter names are keyed in upper case, so
                                                 // "userid" and "USERID" on two properties collide
                                                 // and only the first one found is kept.
@@ -146,7 +146,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business
                                     // with the same service name is ignored.
                                     if (!_RequestsInformation.ContainsKey(mireVoRequestAttribute.ServiceName.ToUpper()))
                                     {
-                                        _RequestsInformation.Add(mireVoRequestAttribute.ServiceName.ToUpper(), new KeyValuePair<protocol.request.MireVoRequestAttribute, Dictionary<string, protocol.request.MireVoRequestParameterAttribute>>(attribute as protocol.request.MireVoRequestAttribute, fields));
+                                        _RequestsInformation.Add(mireVoRequestAttribute.ServiceName.ToUpper(), new KeyValuePair<protocol.request.MireVoRequestAttribute, Dictionary<string, protocol.request.MireVoRequestParameterAttribute>>(mireVoRequestAttribute, fields));
                                     }
                                     else
                                     {

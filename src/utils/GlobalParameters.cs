@@ -20,7 +20,7 @@ namespace cn.fennonex.desktop.fenxiao.service.utils
             , MIREVO_TAOBAO_APPKEY);
 
         public static readonly string TAOBAO_API_URL
-            = string.Format("http://gw.api.taobao.com/router/rest");
+            = "http://gw.api.taobao.com/router/rest";
 
     }
 }

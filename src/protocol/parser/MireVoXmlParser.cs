@@ -73,9 +73,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.parser
             }
 
             // If deserialization threw, the response is still null here and null is returned.
-            T res = (T)response;
-
-            return res;
+            return (T)response;
         }
 
     }

@@ -76,8 +76,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
                 var resp = webUtils.DoPost(url, this.Parameters);
                 Debug.WriteLine(string.Format("Request message to {0} get response {1}", url, resp));
                 var parser = new MireVoXmlParser<T, U>();
-                var result = parser.Parse(resp);
-                return result as T;
+                return parser.Parse(resp);
             }
             catch (Exception ex)
             {
@@ -156,7 +155,7 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
                                     }
                                     else
                                     {
-                                        throw new Exception(string.Format("请求参数不可以为空"));
+                                        throw new Exception("请求参数不可以为空");
                                     }
                                 }
 
@@ -174,11 +173,11 @@ namespace cn.fennonex.desktop.fenxiao.service.protocol.request
                                 string val = string.Format(field.ParamFormat, value);
                                 if (val.Length < field.ParamMinLength || val.Length > field.ParamMaxLength)
                                 {
-                                    throw new Exception(string.Format("请求参数长度不符要求"));
+                                    throw new Exception("请求参数长度不符要求");
                                 }
                                 if (field.NeedRegExp && !Regex.IsMatch(val, field.ParamRegExp))
                                 {
-                                    throw new Exception(string.Format("请求参数格式不符合要求"));
+                                    throw new Exception("请求参数格式不符合要求");
                                 }
                                 if (field.IsMD5)
                                 {

@@ -43,7 +43,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     if (cntx.CurrentParameters.ContainsKey("q"))
                         req.Q = cntx.CurrentParameters["q"] as string;
                     if (cntx.CurrentParameters.ContainsKey("cid"))
-                        req.Cid = long.Parse(((int)cntx.CurrentParameters["cid"]).ToString());
+                        req.Cid = (int)cntx.CurrentParameters["cid"];
                     if (cntx.CurrentParameters.ContainsKey("seller_cids"))
                         req.SellerCids = cntx.CurrentParameters["seller_cids"] as string;
                     if (cntx.CurrentParameters.ContainsKey("banner"))

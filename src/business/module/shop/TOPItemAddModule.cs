@@ -53,7 +53,7 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     req.LocationState = executeContext.CurrentParameters.GetValueOrDefault("province", string.Empty) as string;
                     // "num" must be a boxed int. When it is missing the default 0 is used and the
                     // quantity sent is 0.
-                    req.Num = long.Parse(((int)executeContext.CurrentParameters.GetValueOrDefault("num", 0)).ToString());
+                    req.Num = (int)executeContext.CurrentParameters.GetValueOrDefault("num", 0);
                     req.PicPath = executeContext.CurrentParameters.GetValueOrDefault("image", string.Empty) as string;
                     req.ExpressFee = executeContext.CurrentParameters.GetValueOrDefault("express_fee", string.Empty) as string;
                     req.EmsFee = executeContext.CurrentParameters.GetValueOrDefault("ems_fee", string.Empty) as string;

@@ -44,14 +44,14 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     var result = BusinessModuleExecuteResult.SUCCESS;
                     //taobao.item.get  获取前台展示的商品详情
                     //把请求路径硬编码，便于根据需要随时定制的请求路径，而不增加任何配置带来的复杂性
-                    ITopClient ctx = new DefaultTopClient(GlobalParameters.TAOBAO_API_URL, "YOUR_APP_KEY", "YOUR_APP_SECRET");
-                    var xitem = new ItemGetRequest();
-                    xitem.Fields = "num_iid,cid,title,price,num,type,desc,props_name,created,stuff_status,location,props,pic_url,ems_fee,express_fee,post_fee,sku";
+                    ITopClient client = new DefaultTopClient(GlobalParameters.TAOBAO_API_URL, "YOUR_APP_KEY", "YOUR_APP_SECRET");
+                    var request = new ItemGetRequest();
+                    request.Fields = "num_iid,cid,title,price,num,type,desc,props_name,created,stuff_status,location,props,pic_url,ems_fee,express_fee,post_fee,sku";
                     // A missing tb_item_iid becomes 0; a value that is not a boxed long throws
                     // InvalidCastException and is reported through OnException.
-                    xitem.NumIid = (long)runContext.CurrentParameters.GetValueOrDefault("tb_item_iid", (object)0L);
+                    request.NumIid = (long)runContext.CurrentParameters.GetValueOrDefault("tb_item_iid", 0L);
                     // A missing or non-string tb_session is passed as an empty string or null.
-                    var response = ctx.Execute(xitem, runContext.CurrentParameters.GetValueOrDefault("tb_session", (object)string.Empty) as string);
+                    var response = client.Execute(request, runContext.CurrentParameters.GetValueOrDefault("tb_session", string.Empty) as string);
                     if (response.IsError)
                     {
                         result = BusinessModuleExecuteResult.ERROR_STATUS;

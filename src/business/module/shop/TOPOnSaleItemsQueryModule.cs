@@ -64,11 +64,11 @@ namespace cn.fennonex.desktop.fenxiao.service.business.module.shop
                     if (runContext.CurrentParameters.ContainsKey("q")) req.Q = runContext.CurrentParameters["q"] as string;
                     // cid must be a boxed int. A boxed long or a string throws
                     // InvalidCastException, which is reported through OnException.
-                    if (runContext.CurrentParameters.ContainsKey("cid")) req.Cid = long.Parse(((int)runContext.CurrentParameters["cid"]).ToString());
+                    if (runContext.CurrentParameters.ContainsKey("cid")) req.Cid = (int)runContext.CurrentParameters["cid"];
                     if (runContext.CurrentParameters.ContainsKey("seller_cids")) req.SellerCids = runContext.CurrentParameters["seller_cids"] as string;
                     // Unboxing needs the exact type, so page_no is unboxed as int and then widened
                     // to long.
-                    if (runContext.CurrentParameters.ContainsKey("page_no")) req.PageNo = (long)(int)runContext.CurrentParameters["page_no"];
+                    if (runContext.CurrentParameters.ContainsKey("page_no")) req.PageNo = (int)runContext.CurrentParameters["page_no"];
                     // start and end must be boxed DateTime values. They limit results by
                     // modification time.
                     if (runContext.CurrentParameters.ContainsKey("start")) req.StartModified = (DateTime)runContext.CurrentParameters["start"];
