@@ -94,8 +94,7 @@ namespace cn.fennonex.desktop.fenxiao.service.model.fund
                 DateTime time;
                 // A null or unparseable AddTimeString gives DateTime.MinValue instead of throwing;
                 // parsing follows the current culture.
-                DateTime result = (DateTime.TryParse(AddTimeString, out time) == false) ? DateTime.MinValue : time;
-                return result;
+                return DateTime.TryParse(AddTimeString, out time) ? time : DateTime.MinValue;
             }
             set
             {
